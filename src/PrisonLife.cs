@@ -124,7 +124,7 @@ class PrisonLife : Script
             cops = false;
         }
 
-        if (GTA.Native.Function.Call<bool>(GTA.Native.Hash.IS_PED_BEING_ARRESTED, Game.Player, true))
+        if (GTA.Native.Function.Call<bool>(GTA.Native.Hash.IS_PED_BEING_ARRESTED, Game.Player.Character, true))
         {
             {
                 Game.FadeScreenOut(250);
@@ -132,7 +132,7 @@ class PrisonLife : Script
                 Game.FadeScreenIn(250);
                 money = true;
                 heli = true;
-                if (GTA.Native.Function.Call<bool>(GTA.Native.Hash.IS_PED_BEING_ARRESTED, Game.Player, true))
+                if (GTA.Native.Function.Call<bool>(GTA.Native.Hash.IS_PED_BEING_ARRESTED, Game.Player.Character, true))
                 {
                     Game.Player.Character.Position = new Vector3(1689.889f, 2558.099f, 45.565f);
                     Model model = new Model(PedHash.PrisMuscl01SMY);
@@ -844,14 +844,14 @@ class PrisonLife : Script
             switch (index)
             {
                 case 0:
-                    if (Game.Player.Character.Money > 10000)
+                    if (Game.Player.Money > 10000)
                     {
                         Game.Player.Money = Game.Player.Money - 10000;
                         Game.Player.Character.Weapons.Give(WeaponHash.SNSPistol, 10, true, true);
                     }
                     break;
                 case 1:
-                    if (Game.Player.Character.Money > 60000)
+                    if (Game.Player.Money > 60000)
                     {
                         Game.Player.Money = Game.Player.Money - 60000;
                         Game.Player.Character.Weapons.Give(WeaponHash.AssaultRifle, 40, true, true);
@@ -866,10 +866,10 @@ class PrisonLife : Script
             switch (index)
             {
                 case 0:
-                    if (Game.Player.Character.Money > 15000)
+                    if (Game.Player.Money > 15000)
                     {
                         UI.Notify("~g~Prison Life~w~: Member added!");
-                        Game.Player.Character.Money = Game.Player.Character.Money - 15000;
+                        Game.Player.Money = Game.Player.Money - 15000;
                         Ped playerPed = Game.Player.Character;
                         Ped cscased = World.CreatePed(PedHash.Prisoner01, Game.Player.Character.Position);
                         int groupHandle = GTA.Native.Function.Call<int>(Hash.GET_PED_GROUP_INDEX, playerPed.Handle);
@@ -883,10 +883,10 @@ class PrisonLife : Script
                     }
                     break;
                 case 1:
-                    if (Game.Player.Character.Money > 20000)
+                    if (Game.Player.Money > 20000)
                     {
                         UI.Notify("~g~Prison Life~w~: Member added!");
-                        Game.Player.Character.Money = Game.Player.Character.Money - 20000;
+                        Game.Player.Money = Game.Player.Money - 20000;
                         Ped playerPed = Game.Player.Character;
                         Ped cscased = World.CreatePed(PedHash.PrisMuscl01SMY, Game.Player.Character.Position);
                         int groupHandle = GTA.Native.Function.Call<int>(Hash.GET_PED_GROUP_INDEX, playerPed.Handle);
@@ -909,7 +909,7 @@ class PrisonLife : Script
                 case 1:
                     UI.Notify("~g~Prison Life~w~: Job accepted, go to the red blip and ~r~kill~w~ John.");
                     john = World.CreatePed(PedHash.Prisoner01SMY, new Vector3(1601.343f, 2581.481f, 45.565f));
-                    Game.Player.Character.Money = Game.Player.Character.Money + 20000;
+                    Game.Player.Money = Game.Player.Money + 20000;
                     john.AddBlip();
                     john.CurrentBlip.Color = BlipColor.Red;
                     john.CurrentBlip.Scale = 0.8f;
@@ -926,7 +926,7 @@ class PrisonLife : Script
                     GTA.Ped btm1 = World.CreatePed(PedHash.PrisMuscl01SMY, new Vector3(1758.786f, 2568.293f, 45.565f));
                     GTA.Ped btm2 = World.CreatePed(PedHash.PrisMuscl01SMY, new Vector3(1757.881f, 2567.416f, 45.565f));
                     GTA.Ped btm3 = World.CreatePed(PedHash.Prisoner01SMY, new Vector3(1756.501f, 2568.735f, 45.565f));
-                    Game.Player.Character.Money = Game.Player.Character.Money + 40000;
+                    Game.Player.Money = Game.Player.Money + 40000;
                     joey.AddBlip();
                     joey.CurrentBlip.Color = BlipColor.Red;
                     joey.CurrentBlip.Scale = 0.8f;
@@ -960,7 +960,7 @@ class PrisonLife : Script
                     break;
                 case 1:
                     GTA.Ped playerped2 = Game.Player.Character;
-                    Game.Player.Character.Money -= 200;
+                    Game.Player.Money -= 200;
                     UI.Notify("~g~Prison Life~w~: Press J to stop smoking");
                     GTA.Native.Function.Call(Hash.TASK_START_SCENARIO_IN_PLACE, playerped2, "WORLD_HUMAN_SMOKING_POT", 0, false);
                     if (Game.IsKeyPressed(Keys.J))
