@@ -77,15 +77,13 @@ namespace GTA
             Task = new Tasks(this);
         }
 
-        // This ped's own cash, apart from the player's wallet.
-        public int Money { get; set; }
         public Tasks Task { get; }
         public WeaponCollection Weapons { get; } = new WeaponCollection();
         public string Scenario { get; internal set; }
         public Blip CurrentBlip { get; private set; }
         // The group this ped is in, and the one it leads (0: none).
-        public int Group { get; internal set; }
-        public int Leads { get; internal set; }
+        internal int Group { get; set; }
+        internal int Leads { get; set; }
 
         public Blip AddBlip() => CurrentBlip = World.CreateBlip(Position);
     }
