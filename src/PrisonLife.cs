@@ -1014,7 +1014,7 @@ class PrisonLife : Script
         mainMenu.OnListChange += OnListChange;
         mainMenu.OnListChange += OnListChange;
         mainMenu.RefreshIndex();
-        mainMenu.Visible = !mainMenu.Visible;
+        mainMenu.Visible = false;
         return mainMenu;
     }
     UIMenu Actions()
@@ -1032,7 +1032,7 @@ class PrisonLife : Script
         dooMenu.OnListChange += OnListChange;
         dooMenu.OnListChange += OnListChange;
         dooMenu.RefreshIndex();
-        dooMenu.Visible = !dooMenu.Visible;
+        dooMenu.Visible = false;
         return dooMenu;
     }
     UIMenu Jobs()
@@ -1050,7 +1050,7 @@ class PrisonLife : Script
         jobsMenu.OnListChange += OnListChange;
         jobsMenu.OnListChange += OnListChange;
         jobsMenu.RefreshIndex();
-        jobsMenu.Visible = !jobsMenu.Visible;
+        jobsMenu.Visible = false;
         return jobsMenu;
     }
 
@@ -1109,7 +1109,7 @@ class PrisonLife : Script
         gangMenu.OnListChange += OnListChange;
         gangMenu.OnListChange += OnListChange;
         gangMenu.RefreshIndex();
-        gangMenu.Visible = !gangMenu.Visible;
+        gangMenu.Visible = false;
         return gangMenu;
     }
     UIMenu Drugs()

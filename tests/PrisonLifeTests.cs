@@ -59,6 +59,7 @@ public class PrisonLifeTests : IDisposable
         Assert.Equal("PrisonLife", Assert.Single(Host.Scripts).GetType().Name);
         Press(Keys.F6);
         Assert.Equal(new[] { "notify: ~g~Prison Life~w~: Prison menu opened", "menu: Prison Life | ~b~Prison Lifes menu" }, Shown.Take(2));
+        Assert.Single(Shown, line => line.Contains(" | "));
     }
 
     [Fact]

@@ -77,11 +77,10 @@ namespace NativeUI
 
         public void RefreshIndex() => index = 0;
 
-        // The bound menu stays closed until the item is chosen; going back from it opens this menu again.
+        // Choosing the item opens the bound menu; going back from it opens this menu again.
         public void BindMenuToItem(UIMenu menuToBind, UIMenuItem itemToBindTo)
         {
             menuToBind.parent = this;
-            menuToBind.Visible = false;
             children[itemToBindTo] = menuToBind;
         }
 
