@@ -118,6 +118,19 @@ class PrisonLife : Script
             World.CreateVehicle(VehicleHash.Cargobob3, new Vector3(1745.146f, 2637.392f, 58.833f));
             heli = false;
         }
+        //barricades heli
+        Vector3 playerPosition2 = new Vector3(1796.408f, 2605.306f, 45.565f);
+        if (Game.Player.Character.Position.DistanceTo(playerPosition2) < 6)
+        {
+            cops = true;
+        }
+
+        //ambulance heli
+        Vector3 playerPosition3 = new Vector3(1745.146f, 2637.392f, 58.833f);
+        if (Game.Player.Character.Position.DistanceTo(playerPosition3) < 6)
+        {
+            cops = true;
+        }
         if (cops == true)
         {
             Game.Player.WantedLevel = 4;
@@ -151,20 +164,6 @@ class PrisonLife : Script
                     UI.Notify("~g~Prison Life~w~: Enabled.");
                     UI.Notify("~g~Prison Life~w~: Press ~r~F6~w~ for the prisons interaction menu");
                     
-                    //barricades heli
-                    Vector3 playerPosition2 = new Vector3(1796.408f, 2605.306f, 45.565f);
-                    if (Game.Player.Character.Position.DistanceTo(playerPosition2) < 6)
-                    {
-                        cops = true;
-                    }
-
-                    //ambulance heli
-                    Vector3 playerPosition3 = new Vector3(1745.146f, 2637.392f, 58.833f);
-                    if (Game.Player.Character.Position.DistanceTo(playerPosition3) < 6)
-                    {
-                        cops = true;
-                    }
-
                     //gunshop marker
                     GTA.Ped gunshopped = World.CreatePed(PedHash.Prisoner01, new Vector3(1757.631f, 2504.488f, 45.565f));
                     GTA.Blip gunshopblip = World.CreateBlip(new Vector3(1757.631f, 2504.488f, 45.565f));

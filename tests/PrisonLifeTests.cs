@@ -80,6 +80,9 @@ public class PrisonLifeTests : IDisposable
         Tick();
         Assert.Equal(2000, Game.Player.Money);
         Assert.Equal(new[] { "Cargobob2 (1796.408 2605.306 45.565)", "Cargobob3 (1745.146 2637.392 58.833)" }, Host.Vehicles.Select(car => car.ModelName + " " + car.Position));
+        At(1796.408f, 2605.306f);
+        Tick();
+        Assert.Equal(4, Game.Player.WantedLevel);
     }
 
     [Theory]
