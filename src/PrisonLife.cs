@@ -476,7 +476,7 @@ class PrisonLife : Script
         World.DrawMarker(MarkerType.UpsideDownCone, jobslocation, Vector3.Zero, Vector3.Zero, new Vector3(1f, 1f, 1f), Color.Gold);
         if (Game.Player.Character.Position.DistanceTo(jobslocation) < 2)
         {
-            UI.Notify("~g~Prison Life~w~: Press ~r~F6~w~ to look at the job list");
+            DisplayHelpTextThisFrame("~g~Prison Life~w~: Press ~r~F6~w~ to look at the job list");
         }
         //Join ballas marker
         Vector3 ballaslocation = new Vector3(1663.866f, 2566.62f, 45.565f);
@@ -821,14 +821,14 @@ class PrisonLife : Script
         World.DrawMarker(MarkerType.UpsideDownCone, ownlocation, Vector3.Zero, Vector3.Zero, new Vector3(1f, 1f, 1f), Color.DarkRed);
         if (Game.Player.Character.Position.DistanceTo(ownlocation) < 2)
         {
-            UI.Notify("~g~Prison Life~w~: Press ~r~F6 ~w~to create your gang");
+            DisplayHelpTextThisFrame("~g~Prison Life~w~: Press ~r~F6 ~w~to create your gang");
         }
         //sell gun marker
         Vector3 gunshoplocation = new Vector3(1755.627f, 2505.691f, 45.565f);
         World.DrawMarker(MarkerType.UpsideDownCone, gunshoplocation, Vector3.Zero, Vector3.Zero, new Vector3(1f, 1f, 1f), Color.Turquoise);
         if (Game.Player.Character.Position.DistanceTo(gunshoplocation) < 2)
         {
-            UI.Notify("~g~Prison Life~w~: Press ~r~F6 ~w~to buy guns");
+            DisplayHelpTextThisFrame("~g~Prison Life~w~: Press ~r~F6 ~w~to buy guns");
         }
 
     }

@@ -163,14 +163,15 @@ public class PrisonLifeTests : IDisposable
     }
 
     [Theory]
-    [InlineData(1716.819f, 2567.907f, "notify: ~g~Prison Life~w~: Press ~r~F6~w~ to look at the job list")]
-    [InlineData(1723.348f, 2495.702f, "notify: ~g~Prison Life~w~: Press ~r~F6 ~w~to create your gang")]
-    [InlineData(1755.627f, 2505.691f, "notify: ~g~Prison Life~w~: Press ~r~F6 ~w~to buy guns")]
-    public void SignpostsSayToPressF6(float x, float y, string notify)
+    [InlineData(1716.819f, 2567.907f, "help: ~g~Prison Life~w~: Press ~r~F6~w~ to look at the job list")]
+    [InlineData(1723.348f, 2495.702f, "help: ~g~Prison Life~w~: Press ~r~F6 ~w~to create your gang")]
+    [InlineData(1755.627f, 2505.691f, "help: ~g~Prison Life~w~: Press ~r~F6 ~w~to buy guns")]
+    public void SignpostsSayToPressF6(float x, float y, string help)
     {
         At(x, y);
         Tick();
-        Assert.Equal(new[] { notify }, Shown);
+        Tick();
+        Assert.Equal(new[] { help }, Shown);
     }
 
     [Theory]
