@@ -240,9 +240,9 @@ class PrisonLife : Script
 
        //weight markers
         //chinup marker
-        Vector3 benchlocation = new Vector3(1642.898f, 2528.32f, 45.565f);
-        World.DrawMarker(MarkerType.UpsideDownCone, benchlocation, Vector3.Zero, Vector3.Zero, new Vector3(1f, 1f, 1f), Color.DarkSlateGray);
-        if (Game.Player.Character.Position.DistanceTo(benchlocation) < 2)
+        Vector3 chinuplocation = new Vector3(1642.898f, 2528.32f, 45.565f);
+        World.DrawMarker(MarkerType.UpsideDownCone, chinuplocation, Vector3.Zero, Vector3.Zero, new Vector3(1f, 1f, 1f), Color.DarkSlateGray);
+        if (Game.Player.Character.Position.DistanceTo(chinuplocation) < 2)
         {
             DisplayHelpTextThisFrame("Press ~INPUT_CONTEXT~ to start chin ups");
             if (Game.IsKeyPressed(Keys.E))
@@ -274,9 +274,9 @@ class PrisonLife : Script
             }
         }
         //bench marker
-        Vector3 chinlocation = new Vector3(1639.29f, 2523.401f, 45.565f);
-        World.DrawMarker(MarkerType.UpsideDownCone, chinlocation, Vector3.Zero, Vector3.Zero, new Vector3(1f, 1f, 1f), Color.DarkSlateGray);
-        if (Game.Player.Character.Position.DistanceTo(chinlocation) < 2)
+        Vector3 benchlocation = new Vector3(1639.29f, 2523.401f, 45.565f);
+        World.DrawMarker(MarkerType.UpsideDownCone, benchlocation, Vector3.Zero, Vector3.Zero, new Vector3(1f, 1f, 1f), Color.DarkSlateGray);
+        if (Game.Player.Character.Position.DistanceTo(benchlocation) < 2)
         {
             DisplayHelpTextThisFrame("Press ~INPUT_CONTEXT~ to start bench press");
             if (Game.IsKeyPressed(Keys.E))
