@@ -119,15 +119,15 @@ class PrisonLife : Script
             heli = false;
         }
         //barricades heli
-        Vector3 playerPosition2 = new Vector3(1796.408f, 2605.306f, 45.565f);
-        if (Game.Player.Character.Position.DistanceTo(playerPosition2) < 6)
+        Vector3 barricadeshelilocation = new Vector3(1796.408f, 2605.306f, 45.565f);
+        if (Game.Player.Character.Position.DistanceTo(barricadeshelilocation) < 6)
         {
             cops = true;
         }
 
         //ambulance heli
-        Vector3 playerPosition3 = new Vector3(1745.146f, 2637.392f, 58.833f);
-        if (Game.Player.Character.Position.DistanceTo(playerPosition3) < 6)
+        Vector3 ambulancehelilocation = new Vector3(1745.146f, 2637.392f, 58.833f);
+        if (Game.Player.Character.Position.DistanceTo(ambulancehelilocation) < 6)
         {
             cops = true;
         }
