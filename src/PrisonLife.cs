@@ -147,7 +147,7 @@ class PrisonLife : Script
                 heli = true;
                 if (GTA.Native.Function.Call<bool>(GTA.Native.Hash.IS_PED_BEING_ARRESTED, Game.Player.Character, true))
                 {
-                    Game.Player.Character.Position = new Vector3(1689.889f, 2558.099f, 45.565f);
+                    Game.Player.Character.Position = prison;
                     Model model = new Model(PedHash.PrisMuscl01SMY);
 
                     model.Request(500);
