@@ -870,15 +870,15 @@ class PrisonLife : Script
                         UI.Notify("~g~Prison Life~w~: Member added!");
                         Game.Player.Money = Game.Player.Money - 15000;
                         Ped playerPed = Game.Player.Character;
-                        Ped cscased = World.CreatePed(PedHash.Prisoner01, Game.Player.Character.Position);
+                        Ped member = World.CreatePed(PedHash.Prisoner01, Game.Player.Character.Position);
                         int groupHandle = GTA.Native.Function.Call<int>(Hash.GET_PED_GROUP_INDEX, playerPed.Handle);
 
-                        GTA.Native.Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, cscased.Handle, groupHandle);
+                        GTA.Native.Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, member.Handle, groupHandle);
                         GTA.Native.Function.Call(Hash.SET_PED_AS_GROUP_LEADER, playerPed.Handle, groupHandle);
 
-                        cscased.Task.ClearAllImmediately();
-                        GTA.Native.Function.Call((Hash)0x4CF5F55DAC3280A0, cscased, 50000, true);
-                        GTA.Native.Function.Call(Hash.SET_PED_KEEP_TASK, cscased, true);
+                        member.Task.ClearAllImmediately();
+                        GTA.Native.Function.Call((Hash)0x4CF5F55DAC3280A0, member, 50000, true);
+                        GTA.Native.Function.Call(Hash.SET_PED_KEEP_TASK, member, true);
                     }
                     break;
                 case 1:
@@ -887,15 +887,15 @@ class PrisonLife : Script
                         UI.Notify("~g~Prison Life~w~: Member added!");
                         Game.Player.Money = Game.Player.Money - 20000;
                         Ped playerPed = Game.Player.Character;
-                        Ped cscased = World.CreatePed(PedHash.PrisMuscl01SMY, Game.Player.Character.Position);
+                        Ped member = World.CreatePed(PedHash.PrisMuscl01SMY, Game.Player.Character.Position);
                         int groupHandle = GTA.Native.Function.Call<int>(Hash.GET_PED_GROUP_INDEX, playerPed.Handle);
 
-                        GTA.Native.Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, cscased.Handle, groupHandle);
+                        GTA.Native.Function.Call(Hash.SET_PED_AS_GROUP_MEMBER, member.Handle, groupHandle);
                         GTA.Native.Function.Call(Hash.SET_PED_AS_GROUP_LEADER, playerPed.Handle, groupHandle);
 
-                        cscased.Task.ClearAllImmediately();
-                        GTA.Native.Function.Call((Hash)0x4CF5F55DAC3280A0, cscased, 50000, true);
-                        GTA.Native.Function.Call(Hash.SET_PED_KEEP_TASK, cscased, true);
+                        member.Task.ClearAllImmediately();
+                        GTA.Native.Function.Call((Hash)0x4CF5F55DAC3280A0, member, 50000, true);
+                        GTA.Native.Function.Call(Hash.SET_PED_KEEP_TASK, member, true);
                     }
                     break;
             }
