@@ -12,7 +12,7 @@ class PrisonLife : Script
 {
 
     MenuPool _menuPool;
-    UIMenu mainMenu;
+    UIMenu gunMenu;
     UIMenu drugMenu;
     UIMenu sellMenu;
     UIMenu gangMenu;
@@ -838,7 +838,7 @@ class PrisonLife : Script
        
 
         //Gun shop
-        if (sender == mainMenu)
+        if (sender == gunMenu)
         {
             switch (index)
             {
@@ -1000,21 +1000,21 @@ class PrisonLife : Script
 
 
 
-    UIMenu StartUpMenu()
+    UIMenu GunShop()
     {
-        mainMenu = new UIMenu("Gun shop", "~b~The Prisons gunshop");
-        _menuPool.Add(mainMenu);
+        gunMenu = new UIMenu("Gun shop", "~b~The Prisons gunshop");
+        _menuPool.Add(gunMenu);
         UIMenuItem castleitem = new UIMenuItem("Pistol", "Buy a basic pistol and 10 bullets for $10,000");
-        mainMenu.AddItem(castleitem);
+        gunMenu.AddItem(castleitem);
         UIMenuItem bankitem = new UIMenuItem("Assualt Rifle", "Buy a Assualt Rifle and 40 bullets for $60,000");
-        mainMenu.AddItem(bankitem);
-        mainMenu.OnItemSelect += OnItemSelect;
-        mainMenu.OnCheckboxChange += OnCheckboxChange;
-        mainMenu.OnListChange += OnListChange;
-        mainMenu.OnListChange += OnListChange;
-        mainMenu.RefreshIndex();
-        mainMenu.Visible = false;
-        return mainMenu;
+        gunMenu.AddItem(bankitem);
+        gunMenu.OnItemSelect += OnItemSelect;
+        gunMenu.OnCheckboxChange += OnCheckboxChange;
+        gunMenu.OnListChange += OnListChange;
+        gunMenu.OnListChange += OnListChange;
+        gunMenu.RefreshIndex();
+        gunMenu.Visible = false;
+        return gunMenu;
     }
     UIMenu Actions()
     {
@@ -1089,7 +1089,7 @@ class PrisonLife : Script
         prisMenu.OnListChange += OnListChange;
         prisMenu.RefreshIndex();
         prisMenu.BindMenuToItem(Actions(), castleitem);
-        prisMenu.BindMenuToItem(StartUpMenu(), bankitem);
+        prisMenu.BindMenuToItem(GunShop(), bankitem);
         prisMenu.BindMenuToItem(Jobs(), dooitem);
         prisMenu.BindMenuToItem(CreateGang(), gangitem);
         prisMenu.Visible = !prisMenu.Visible;
