@@ -1004,10 +1004,10 @@ class PrisonLife : Script
     {
         gunMenu = new UIMenu("Gun shop", "~b~The Prisons gunshop");
         _menuPool.Add(gunMenu);
-        UIMenuItem castleitem = new UIMenuItem("Pistol", "Buy a basic pistol and 10 bullets for $10,000");
-        gunMenu.AddItem(castleitem);
-        UIMenuItem bankitem = new UIMenuItem("Assualt Rifle", "Buy a Assualt Rifle and 40 bullets for $60,000");
-        gunMenu.AddItem(bankitem);
+        UIMenuItem pistolitem = new UIMenuItem("Pistol", "Buy a basic pistol and 10 bullets for $10,000");
+        gunMenu.AddItem(pistolitem);
+        UIMenuItem rifleitem = new UIMenuItem("Assualt Rifle", "Buy a Assualt Rifle and 40 bullets for $60,000");
+        gunMenu.AddItem(rifleitem);
         gunMenu.OnItemSelect += OnItemSelect;
         gunMenu.OnCheckboxChange += OnCheckboxChange;
         gunMenu.OnListChange += OnListChange;
@@ -1020,12 +1020,12 @@ class PrisonLife : Script
     {
         dooMenu = new UIMenu("Prison action menu", "~b~The action menu for prison");
         _menuPool.Add(dooMenu);
-        UIMenuItem blahitem = new UIMenuItem("Smoke cigarette", "Smoke a cigarette, this costs $100.");
-        dooMenu.AddItem(blahitem);
-        UIMenuItem blah2item = new UIMenuItem("Smoke joint", "Smoke a joint, this costs $200.");
-        dooMenu.AddItem(blah2item);
-        UIMenuItem blah3item = new UIMenuItem("Drink beer", "Drink beer");
-        dooMenu.AddItem(blah3item);
+        UIMenuItem cigaretteitem = new UIMenuItem("Smoke cigarette", "Smoke a cigarette, this costs $100.");
+        dooMenu.AddItem(cigaretteitem);
+        UIMenuItem jointitem = new UIMenuItem("Smoke joint", "Smoke a joint, this costs $200.");
+        dooMenu.AddItem(jointitem);
+        UIMenuItem beeritem = new UIMenuItem("Drink beer", "Drink beer");
+        dooMenu.AddItem(beeritem);
         dooMenu.OnItemSelect += OnItemSelect;
         dooMenu.OnCheckboxChange += OnCheckboxChange;
         dooMenu.OnListChange += OnListChange;
@@ -1038,12 +1038,12 @@ class PrisonLife : Script
     {
         jobsMenu = new UIMenu("Availible Jobs", "~b~The Prisons jobs");
         _menuPool.Add(jobsMenu);
-        UIMenuItem guninspect = new UIMenuItem("MORE JOBS SOON", "MORE JOBS SOON");
-        jobsMenu.AddItem(guninspect);
-        UIMenuItem inspectitem = new UIMenuItem("Kill Johnny", "Kill Johnny for $20,000");
-        jobsMenu.AddItem(inspectitem);
-        UIMenuItem inspect2item = new UIMenuItem("Kill Joey and gang", "Kill Joey and his new gang for $40,000");
-        jobsMenu.AddItem(inspect2item);
+        UIMenuItem soonitem = new UIMenuItem("MORE JOBS SOON", "MORE JOBS SOON");
+        jobsMenu.AddItem(soonitem);
+        UIMenuItem johnnyitem = new UIMenuItem("Kill Johnny", "Kill Johnny for $20,000");
+        jobsMenu.AddItem(johnnyitem);
+        UIMenuItem joeyitem = new UIMenuItem("Kill Joey and gang", "Kill Joey and his new gang for $40,000");
+        jobsMenu.AddItem(joeyitem);
         jobsMenu.OnItemSelect += OnItemSelect;
         jobsMenu.OnCheckboxChange += OnCheckboxChange;
         jobsMenu.OnListChange += OnListChange;
@@ -1075,12 +1075,12 @@ class PrisonLife : Script
         prisMenu = new UIMenu("Prison Life", "~b~Prison Lifes menu");
         
         _menuPool.Add(prisMenu);
-        UIMenuItem castleitem = new UIMenuItem("Actions menu", "Do actions of things like smoking, and drinking beer");
-        prisMenu.AddItem(castleitem);
-        UIMenuItem bankitem = new UIMenuItem("Gun shop", "Open up a gun shop on the go");
-        prisMenu.AddItem(bankitem);
-        UIMenuItem dooitem = new UIMenuItem("Job menu", "Open up a job menu to see all sorts of jobs");
-        prisMenu.AddItem(dooitem);
+        UIMenuItem actionsitem = new UIMenuItem("Actions menu", "Do actions of things like smoking, and drinking beer");
+        prisMenu.AddItem(actionsitem);
+        UIMenuItem gunshopitem = new UIMenuItem("Gun shop", "Open up a gun shop on the go");
+        prisMenu.AddItem(gunshopitem);
+        UIMenuItem jobsitem = new UIMenuItem("Job menu", "Open up a job menu to see all sorts of jobs");
+        prisMenu.AddItem(jobsitem);
         UIMenuItem gangitem = new UIMenuItem("Gang creator", "Create your own gang, this is pricey so you should save up for this");
         prisMenu.AddItem(gangitem);
         prisMenu.OnItemSelect += OnItemSelect;
@@ -1088,9 +1088,9 @@ class PrisonLife : Script
         prisMenu.OnListChange += OnListChange;
         prisMenu.OnListChange += OnListChange;
         prisMenu.RefreshIndex();
-        prisMenu.BindMenuToItem(Actions(), castleitem);
-        prisMenu.BindMenuToItem(GunShop(), bankitem);
-        prisMenu.BindMenuToItem(Jobs(), dooitem);
+        prisMenu.BindMenuToItem(Actions(), actionsitem);
+        prisMenu.BindMenuToItem(GunShop(), gunshopitem);
+        prisMenu.BindMenuToItem(Jobs(), jobsitem);
         prisMenu.BindMenuToItem(CreateGang(), gangitem);
         prisMenu.Visible = !prisMenu.Visible;
         return prisMenu;
@@ -1099,10 +1099,10 @@ class PrisonLife : Script
     {
         gangMenu = new UIMenu("Gang creator", "~b~Create your very own gang");
         _menuPool.Add(gangMenu);
-        UIMenuItem boogieitem = new UIMenuItem("+Normal member", "Adds a normal prisoner to your gang $15,000");
-        gangMenu.AddItem(boogieitem);
-        UIMenuItem boogie2item = new UIMenuItem("+Muscle member", "Adds a muscle prisoner to your gang $20,000");
-        gangMenu.AddItem(boogie2item);
+        UIMenuItem normalitem = new UIMenuItem("+Normal member", "Adds a normal prisoner to your gang $15,000");
+        gangMenu.AddItem(normalitem);
+        UIMenuItem muscleitem = new UIMenuItem("+Muscle member", "Adds a muscle prisoner to your gang $20,000");
+        gangMenu.AddItem(muscleitem);
         gangMenu.OnItemSelect += OnItemSelect;
         gangMenu.OnCheckboxChange += OnCheckboxChange;
         gangMenu.OnListChange += OnListChange;
