@@ -22,7 +22,7 @@ class PrisonLife : Script
     Ped john;
     Ped joey;
     UIMenu byeMenu;
-    UIMenu dooMenu;
+    UIMenu actionMenu;
 
     bool money;
     bool isCurrentlyBeingArrested;
@@ -942,7 +942,7 @@ class PrisonLife : Script
             }
         }
         //Action menu
-        if (sender == dooMenu)
+        if (sender == actionMenu)
         {
             switch (index)
             {
@@ -1018,21 +1018,21 @@ class PrisonLife : Script
     }
     UIMenu Actions()
     {
-        dooMenu = new UIMenu("Prison action menu", "~b~The action menu for prison");
-        _menuPool.Add(dooMenu);
+        actionMenu = new UIMenu("Prison action menu", "~b~The action menu for prison");
+        _menuPool.Add(actionMenu);
         UIMenuItem cigaretteitem = new UIMenuItem("Smoke cigarette", "Smoke a cigarette, this costs $100.");
-        dooMenu.AddItem(cigaretteitem);
+        actionMenu.AddItem(cigaretteitem);
         UIMenuItem jointitem = new UIMenuItem("Smoke joint", "Smoke a joint, this costs $200.");
-        dooMenu.AddItem(jointitem);
+        actionMenu.AddItem(jointitem);
         UIMenuItem beeritem = new UIMenuItem("Drink beer", "Drink beer");
-        dooMenu.AddItem(beeritem);
-        dooMenu.OnItemSelect += OnItemSelect;
-        dooMenu.OnCheckboxChange += OnCheckboxChange;
-        dooMenu.OnListChange += OnListChange;
-        dooMenu.OnListChange += OnListChange;
-        dooMenu.RefreshIndex();
-        dooMenu.Visible = false;
-        return dooMenu;
+        actionMenu.AddItem(beeritem);
+        actionMenu.OnItemSelect += OnItemSelect;
+        actionMenu.OnCheckboxChange += OnCheckboxChange;
+        actionMenu.OnListChange += OnListChange;
+        actionMenu.OnListChange += OnListChange;
+        actionMenu.RefreshIndex();
+        actionMenu.Visible = false;
+        return actionMenu;
     }
     UIMenu Jobs()
     {
